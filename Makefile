@@ -1,11 +1,16 @@
-# The README's commands.
+# The README's commands. stubs/PCIe1711 builds the stand-in for the board's driver.
 APP = 002_ReadTimer/bin/Debug/net48/ReadTimer.exe
+STUB = stubs/PCIe1711
+export LD_LIBRARY_PATH := $(CURDIR)/$(STUB)$(if $(LD_LIBRARY_PATH),:$(LD_LIBRARY_PATH))
 
 .PHONY: test run
 
-test:
-	dotnet build 002_ReadTimer/ReadTimer.csproj
+$(STUB)/libPCIe1711.so: $(STUB)/PCIe1711.c
+	cc -shared -fPIC -O2 -Wall -o $@ $< -lpthread
 
-run:
+test: $(STUB)/libPCIe1711.so
+	xvfb-run -a dotnet test tests/ReadTimer.Tests.csproj
+
+run: $(STUB)/libPCIe1711.so
 	dotnet build 002_ReadTimer/ReadTimer.csproj
 	mono $(APP)

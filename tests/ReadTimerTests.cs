@@ -67,6 +67,18 @@ namespace ReadTimer.Tests
             Assert.True(WaitFor(() => Shown("valueLabel") >= 0), "the timer value is never shown");
         }
 
+        /// <summary>
+        /// While the sample runs, the configuration and Start are locked and Stop and Trigger are enabled.
+        /// </summary>
+        private void AssertRunning(bool running)
+        {
+            foreach (string name in configuration)
+                Assert.True(Find(name).Enabled == !running, name);
+            Assert.True(Find("startButton").Enabled == !running, "startButton");
+            Assert.True(Find("stopButton").Enabled == running, "stopButton");
+            Assert.True(Find("triggerButton").Enabled == running, "triggerButton");
+        }
+
         [Fact]
         public void StartShowsTheRunningTimerAndLocksTheConfiguration()
         {
@@ -76,11 +88,7 @@ namespace ReadTimer.Tests
             Assert.Equal(1, Shown("progressLabel"));
             Assert.InRange(Shown("outputLabel"), 0, 1);
             Assert.Equal(0, Shown("interruptCntLabel"));
-            foreach (string name in configuration)
-                Assert.False(Find(name).Enabled, name);
-            Assert.False(Find("startButton").Enabled);
-            Assert.True(Find("stopButton").Enabled);
-            Assert.True(Find("triggerButton").Enabled);
+            AssertRunning(true);
         }
 
         [Fact]
@@ -113,11 +121,7 @@ namespace ReadTimer.Tests
             WaitFor(() => false, 300);
 
             Assert.Equal(value, Find("valueLabel").Text);
-            foreach (string name in configuration)
-                Assert.True(Find(name).Enabled, name);
-            Assert.True(Find("startButton").Enabled);
-            Assert.False(Find("stopButton").Enabled);
-            Assert.False(Find("triggerButton").Enabled);
+            AssertRunning(false);
         }
 
         [Fact]

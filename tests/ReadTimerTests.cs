@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -136,6 +137,37 @@ namespace ReadTimer.Tests
             Thread.Sleep(100);
 
             Assert.Equal(counted, (int)counter.GetValue(form));
+        }
+
+        [Fact]
+        public void AFailedReadShowsOneErrorAndStopsRefreshing()
+        {
+            FieldInfo boardField = typeof(global::ReadTimer.ReadTimer).GetField("board", BindingFlags.NonPublic | BindingFlags.Instance);
+            Start(OneSecond);
+            object board = boardField.GetValue(form);
+            // A board whose handle the driver does not know fails every read.
+            boardField.SetValue(form, Activator.CreateInstance(typeof(PCIe1711), BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { IntPtr.Zero }, null));
+            int boxes = 0;
+            Stopwatch watch = Stopwatch.StartNew();
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
+            closer.Tick += (s, e) =>
+            {
+                if (watch.ElapsedMilliseconds > 1000)
+                {
+                    boardField.SetValue(form, board);
+                    closer.Stop();
+                }
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                {
+                    boxes++;
+                    box.Close();
+                }
+            };
+            closer.Start();
+
+            WaitFor(() => !closer.Enabled);
+
+            Assert.Equal(1, boxes);
         }
 
         [Fact]

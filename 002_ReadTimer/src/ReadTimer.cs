@@ -222,7 +222,8 @@ namespace ReadTimer
         }
 
         /// <summary>
-        /// Runs every 50 ms. Any failed read shows an error and leaves all labels unchanged.
+        /// Runs every 50 ms. Any failed read stops the refresh, so that one error is shown, and
+        /// leaves all labels unchanged; Stop and Start refresh again.
         /// </summary>
         private void refreshTimer_Tick(object sender, EventArgs e)
         {
@@ -231,6 +232,7 @@ namespace ReadTimer
             int ret = board.ReadTimerValue((byte)modNumCombo.SelectedIndex, (byte)timerNumCombo.SelectedIndex, out timerValue);
             if (ret != 0)
             {
+                refreshTimer.Stop();
                 MessageBox.Show("Error " + ret + " in ReadTimerValue!",
                     "ReadTimerValue error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -242,6 +244,7 @@ namespace ReadTimer
 
             if (ret != 0)
             {
+                refreshTimer.Stop();
                 MessageBox.Show("Error " + ret + " in GetTimerOutputLevel!",
                     "GetTimerOutputLevel error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -252,6 +255,7 @@ namespace ReadTimer
 
             if (ret != 0)
             {
+                refreshTimer.Stop();
                 MessageBox.Show("Error " + ret + " in GetTimerProgressStatusEx!",
                     "GetTimerProgressStatusEx error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

@@ -57,7 +57,8 @@ namespace ReadTimer
         private System.Windows.Forms.Timer refreshTimer;
         private System.Windows.Forms.Button triggerButton;
         /// <summary>
-        /// Null until the first successful open; it is then reused by every later Start.
+        /// Null until a Start opens the board and sets its interrupt routine; it is then reused by
+        /// every later Start.
         /// </summary>
         private PCIe1711 board;
         /// <summary>
@@ -129,6 +130,8 @@ namespace ReadTimer
 
                 if (ret != 0)
                 {
+                    // Forgotten, so that the next Start sets the routine up again.
+                    board = null;
                     MessageBox.Show("Error " + ret + " in SetBoardIntRoutine!",
                         "SetBoardIntRoutine error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;

@@ -1,5 +1,5 @@
 # The README's commands. stubs/PCIe1711 builds the stand-in for the board's driver.
-APP = 002_ReadTimer/bin/Debug/net48/ReadTimer.exe
+APP = ReadTimer/bin/Debug/net48/ReadTimer.exe
 STUB = stubs/PCIe1711
 export LD_LIBRARY_PATH := $(CURDIR)/$(STUB)$(if $(LD_LIBRARY_PATH),:$(LD_LIBRARY_PATH))
 
@@ -12,5 +12,5 @@ test: $(STUB)/libPCIe1711.so
 	xvfb-run -a dotnet test tests/ReadTimer.Tests.csproj
 
 run: $(STUB)/libPCIe1711.so
-	dotnet build 002_ReadTimer/ReadTimer.csproj
+	dotnet build ReadTimer/ReadTimer.csproj
 	mono $(APP)
